@@ -204,7 +204,7 @@ namespace Screen2Dream
                 if (listView_Scr.SelectedIndices[0] < 0) { return; }
                 if (listView_Scr.SelectedIndices[0] > listView_Scr.Items.Count - 1) { return; }
             }
-            catch { }
+            catch { return; }
 
             // close running process
             try { process.Kill(); }

@@ -1,0 +1,5 @@
+using System.Reflection;
+
+[assembly: AssemblyTitle("Screen2Dream")]
+[assembly: AssemblyProduct("Screen2Dream")]
+[assembly: AssemblyVersion("1.0.0.0")]
