@@ -1,10 +1,12 @@
 /* Stand-in for the Windows shell calls that Form1 makes (user32.dll, shell32.dll).
    FindWindow and FindWindowEx answer the desktop's window chain
    "Program Manager" -> "SHELLDLL_DefView" -> "SysListView32" and 0 for anything else;
-   SHGetFileInfo hands back a blank 16x16 icon, a libgdiplus image as Mono's Icon.FromHandle takes it. */
+   SHGetFileInfo hands back a blank 16x16 icon, a libgdiplus image as Mono's Icon.FromHandle takes it,
+   and DestroyIcon frees it. */
 #include <string.h>
 
 int GdipCreateBitmapFromScan0(int width, int height, int stride, int format, void *scan0, void **bitmap);
+int GdipDisposeImage(void *image);
 
 int FindWindow(const char *className, const char *windowName)
 {
@@ -25,4 +27,9 @@ void *SHGetFileInfo(const char *path, unsigned attributes, void **info, unsigned
     memset(info, 0, size);
     GdipCreateBitmapFromScan0(16, 16, 0, 0x26200A /* 32bpp ARGB */, 0, info);
     return (void *)1;
+}
+
+int DestroyIcon(void *icon)
+{
+    return GdipDisposeImage(icon) == 0;
 }

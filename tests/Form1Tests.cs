@@ -197,7 +197,10 @@ namespace Screen2Dream.Tests
             Call("notify_Menu_Opening", new System.ComponentModel.CancelEventArgs());
             CollectionAssert.AreEqual(new[] { "todo", "Photos", "Desktop" }, menu.Items.OfType<ToolStripMenuItem>().Select(i => i.Text));
             Assert.IsInstanceOf<ToolStripSeparator>(menu.Items[2]);
-            Assert.IsNotNull(menu.Items[0].Image);
+            Image first = menu.Items[0].Image;
+            Call("notify_Menu_Opening", new System.ComponentModel.CancelEventArgs());
+            Assert.Throws<ArgumentException>(() => { int disposed = first.Width; }); // the old list's icons are released
+            Assert.AreEqual(new Size(16, 16), menu.Items[0].Image.Size);
 
             Call("notify_Menu_ItemClicked", new ToolStripItemClickedEventArgs(menu.Items[0]));
             CollectionAssert.AreEqual(new[] { Path.Combine(Home, "Desktop", "todo.sh") }, Lines("open.log", 1));

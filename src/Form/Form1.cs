@@ -18,6 +18,8 @@ namespace Screen2Dream
         public static extern int FindWindow(string lpClassName, string lpWindowName);
         [DllImport("user32.dll", SetLastError = true)]
         public static extern IntPtr FindWindowEx(IntPtr parentHandle, IntPtr childAfter, string className, string windowTitle);
+        [DllImport("user32.dll", SetLastError = true)]
+        public static extern bool DestroyIcon(IntPtr hIcon);
         [DllImport("shell32.dll")]
         public static extern IntPtr SHGetFileInfo(string pszPath, uint dwFileAttributes, ref SHFILEINFO psfi, uint cbSizeFileInfo, uint uFlags);
         public struct SHFILEINFO
@@ -341,6 +343,7 @@ namespace Screen2Dream
         {
             try
             {
+                foreach (ToolStripItem oldItem in notify_Menu.Items) { if (oldItem.Image != null) { oldItem.Image.Dispose(); } }
                 if (notify_Menu.Items != null) { notify_Menu.Items.Clear(); }
             }
             catch { }
@@ -364,11 +367,15 @@ namespace Screen2Dream
                 item.Text = file.Extension.Length > 0 ? file.Name.Replace(file.Extension, "") : file.Name;
                 item.Tag = file.FullName;
                 item.Image = myIcon.ToBitmap();
+                myIcon.Dispose();
+                DestroyIcon(shinfo.hIcon);
 
                 System.IO.FileAttributes fileAttributes = file.Attributes;
 
                 if((fileAttributes & System.IO.FileAttributes.Hidden) != System.IO.FileAttributes.Hidden)
                     notify_Menu.Items.Add(item);
+                else
+                    item.Image.Dispose();
             }
 
             // folders
