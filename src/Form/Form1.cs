@@ -7,7 +7,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using System.Windows.Forms;
-using System.Reflection;
 
 
 namespace Screen2Dream
@@ -170,7 +169,6 @@ namespace Screen2Dream
         
         private void SetStartup(bool enable)
         {
-            string appPath = Assembly.GetExecutingAssembly().Location;
             string runKey = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run";
 
             RegistryKey key = Registry.CurrentUser.OpenSubKey(runKey);
@@ -182,7 +180,7 @@ namespace Screen2Dream
                     key.Close();
 
                     key = Registry.CurrentUser.OpenSubKey(runKey, true);
-                    key.SetValue("Screen2Dream", System.Windows.Forms.Application.ExecutablePath.ToString());
+                    key.SetValue("Screen2Dream", Application.ExecutablePath);
 
                     key.Close();
                 }
@@ -323,7 +321,6 @@ namespace Screen2Dream
 
         private void notify_Menu_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            string clickedItem = e.ClickedItem.Text;
             string link = e.ClickedItem.Tag.ToString();
 
             OpenLink(link);
@@ -348,7 +345,6 @@ namespace Screen2Dream
             }
             catch { }
 
-            string general_desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             string desktop = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
 
             DirectoryInfo dirInfo = new DirectoryInfo(desktop);
