@@ -211,9 +211,9 @@ namespace Screen2Dream
             catch { }
 
             // Find Window
-            int p = FindWindow(null, "Program Manager");
-            IntPtr sv = FindWindowEx(new IntPtr(p), IntPtr.Zero, "SHELLDLL_DefView", null);
-            IntPtr syslistview32 = FindWindowEx(sv, IntPtr.Zero, "SysListView32", null);
+            int progman = FindWindow(null, "Program Manager");
+            IntPtr defView = FindWindowEx(new IntPtr(progman), IntPtr.Zero, "SHELLDLL_DefView", null);
+            IntPtr syslistview32 = FindWindowEx(defView, IntPtr.Zero, "SysListView32", null);
             string args = "/p" + syslistview32;
 
 
@@ -348,9 +348,9 @@ namespace Screen2Dream
             string desktop = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
 
             DirectoryInfo dirInfo = new DirectoryInfo(desktop);
-            FileInfo[] mp4Files = dirInfo.GetFiles("*.*");
+            FileInfo[] desktopFiles = dirInfo.GetFiles("*.*");
 
-            foreach (FileInfo file in mp4Files)
+            foreach (FileInfo file in desktopFiles)
             {
                 // get the icon
                 SHFILEINFO shinfo = new SHFILEINFO();
@@ -410,9 +410,9 @@ namespace Screen2Dream
         private void GetSCRs()
         {
             // get screensaver list from C:\Windows\sytem32
-            string sysDir = Environment.GetEnvironmentVariable("windir");
-            DirectoryInfo dirInfo1 = new DirectoryInfo(sysDir + @"\system32\");
-            FileInfo[] scrFiles = dirInfo1.GetFiles("*.scr");
+            string winDir = Environment.GetEnvironmentVariable("windir");
+            DirectoryInfo sysDirInfo = new DirectoryInfo(winDir + @"\system32\");
+            FileInfo[] scrFiles = sysDirInfo.GetFiles("*.scr");
             foreach (FileInfo file in scrFiles)
             {
                 FileVersionInfo myFileVersionInfo = FileVersionInfo.GetVersionInfo(file.FullName);
